@@ -1,0 +1,20 @@
+namespace RENBEVIA.Foundation.Locator.Basic
+{
+    /// <summary>
+    /// Resolves services through the locator that the app handed to Init.
+    /// </summary>
+    public static class BasicLocator
+    {
+        private static IBasicLocator? _locator;
+
+        public static void Initialize(IBasicLocator locator)
+        {
+            _locator = locator;
+        }
+
+        public static T Resolve<T>()
+        {
+            return _locator!.Resolve<T>();
+        }
+    }
+}

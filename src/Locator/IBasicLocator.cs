@@ -1,0 +1,7 @@
+namespace RENBEVIA.Foundation.Locator.Basic
+{
+    public interface IBasicLocator
+    {
+        T Resolve<T>();
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for the Android platform, which does not run here.
+using System.Collections.Generic;
+
+namespace Android.Content.PM
+{
+    public class PackageManager
+    {
+        private readonly Dictionary<string, PackageInfo> _packages = new Dictionary<string, PackageInfo>();
+
+        /// <summary>
+        /// Installs, or replaces, a package; called by whoever plays the host.
+        /// </summary>
+        public void Install(string packageName, string? versionName)
+        {
+            _packages[packageName] = new PackageInfo { VersionName = versionName };
+        }
+
+        /// <summary>
+        /// Throws KeyNotFoundException when no package of that name is installed.
+        /// </summary>
+        public PackageInfo GetPackageInfo(string packageName, int flags)
+        {
+            return _packages[packageName];
+        }
+    }
+
+    public class PackageInfo
+    {
+        public string? VersionName { get; set; }
+    }
+}
