@@ -10,14 +10,8 @@ namespace RENBEVIA.Foundation.General.Droid.Example
 {
     internal static class Program
     {
-        private static int Main(string[] args)
+        private static void Main(string[] args)
         {
-            if (args.Length < 4)
-            {
-                Console.Error.WriteLine("usage: <versionName> <manufacturer> <model> <osRelease> [item ...]");
-                return 1;
-            }
-
             // The Android host: the running app's package and the device.
             Application.Context.PackageName = "com.example.app";
             Application.Context.PackageManager.Install(Application.Context.PackageName, args[0]);
@@ -25,16 +19,15 @@ namespace RENBEVIA.Foundation.General.Droid.Example
             Build.Model = args[2];
             Build.VERSION.Release = args[3];
 
-            // The app.
             AppContainer container = new AppContainer();
             General.Init(container, container);
-            IApplicationInfo applicationInfo = BasicLocator.Resolve<IApplicationInfo>();
+            IApplicationInfo info = BasicLocator.Resolve<IApplicationInfo>();
             ISharedPreference preferences = BasicLocator.Resolve<ISharedPreference>();
 
-            Console.WriteLine($"App version: {applicationInfo.GetAppVersion()}");
-            Console.WriteLine($"Version: {applicationInfo.GetVersion()}");
-            Console.WriteLine($"Device: {applicationInfo.GetDeviceName()}");
-            Console.WriteLine($"OS: {applicationInfo.GetOsName()} {applicationInfo.GetOsVersion()}");
+            Console.WriteLine($"App version: {info.GetAppVersion()}");
+            Console.WriteLine($"Version: {info.GetVersion()}");
+            Console.WriteLine($"Device: {info.GetDeviceName()}");
+            Console.WriteLine($"OS: {info.GetOsName()} {info.GetOsVersion()}");
 
             List<string> items = args.Skip(4).ToList();
             preferences.SetStringList("items", items);
@@ -51,7 +44,6 @@ namespace RENBEVIA.Foundation.General.Droid.Example
 
             preferences.ClearValue("items");
             Console.WriteLine($"String list after clearing: {preferences.GetStringList("items").Count} items");
-            return 0;
         }
     }
 }

@@ -1,5 +1,16 @@
 namespace RENBEVIA.Foundation.Locator.Basic
 {
+    public interface IBasicServiceCollection
+    {
+        void RegisterSingleton<TService, TImplementation>()
+            where TImplementation : class, TService, new();
+    }
+
+    public interface IBasicLocator
+    {
+        T Resolve<T>();
+    }
+
     /// <summary>
     /// Resolves services through the locator that the app handed to Init.
     /// </summary>

@@ -7,17 +7,13 @@ namespace Android.Content.PM
     {
         private readonly Dictionary<string, PackageInfo> _packages = new Dictionary<string, PackageInfo>();
 
-        /// <summary>
-        /// Installs, or replaces, a package; called by whoever plays the host.
-        /// </summary>
+        // Called by whoever plays the host.
         public void Install(string packageName, string? versionName)
         {
             _packages[packageName] = new PackageInfo { VersionName = versionName };
         }
 
-        /// <summary>
-        /// Throws KeyNotFoundException when no package of that name is installed.
-        /// </summary>
+        // Throws KeyNotFoundException for a package that is not installed.
         public PackageInfo GetPackageInfo(string packageName, int flags)
         {
             return _packages[packageName];

@@ -6,26 +6,15 @@ namespace Android.Content
 {
     public class Context
     {
-        private static readonly PackageManager _packageManager = new PackageManager();
-
-        /// <summary>
-        /// Set by whoever plays the host.
-        /// </summary>
         public string? PackageName { get; set; }
+
+        public PackageManager PackageManager { get; } = new PackageManager();
 
         public Context ApplicationContext
         {
             get
             {
                 return Android.App.Application.Context;
-            }
-        }
-
-        public PackageManager PackageManager
-        {
-            get
-            {
-                return _packageManager;
             }
         }
     }
@@ -45,19 +34,16 @@ namespace Android.Content
 
     public interface ISharedPreferencesEditor
     {
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        void PutBoolean(string key, bool value);
 
-        ISharedPreferencesEditor PutInt(string key, int value);
+        void PutInt(string key, int value);
 
-        ISharedPreferencesEditor PutString(string key, string? value);
+        void PutString(string key, string? value);
 
         void Apply();
     }
 
-    /// <summary>
-    /// An in-memory preferences file; a value read as another type than it was stored as throws
-    /// InvalidCastException.
-    /// </summary>
+    // In memory; reading a value as another type than it was stored as throws InvalidCastException.
     internal class SharedPreferences : ISharedPreferences
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
@@ -87,9 +73,7 @@ namespace Android.Content
             return _values.TryGetValue(key, out object? value) ? (string)value : defValue;
         }
 
-        /// <summary>
-        /// Collects changes and writes them to the file on Apply; a null string removes the key.
-        /// </summary>
+        // Changes are seen once Apply runs; a null string removes the key.
         private class Editor : ISharedPreferencesEditor
         {
             private readonly Dictionary<string, object> _values;
@@ -100,22 +84,19 @@ namespace Android.Content
                 _values = values;
             }
 
-            public ISharedPreferencesEditor PutBoolean(string key, bool value)
+            public void PutBoolean(string key, bool value)
             {
                 _changes[key] = value;
-                return this;
             }
 
-            public ISharedPreferencesEditor PutInt(string key, int value)
+            public void PutInt(string key, int value)
             {
                 _changes[key] = value;
-                return this;
             }
 
-            public ISharedPreferencesEditor PutString(string key, string? value)
+            public void PutString(string key, string? value)
             {
                 _changes[key] = value;
-                return this;
             }
 
             public void Apply()

@@ -8,9 +8,7 @@ namespace Android.Preferences
     {
         private static readonly Dictionary<string, ISharedPreferences> _files = new Dictionary<string, ISharedPreferences>();
 
-        /// <summary>
-        /// The preferences file named after the context's package; every context of a package shares it.
-        /// </summary>
+        // One file a package, shared by its contexts.
         public static ISharedPreferences GetDefaultSharedPreferences(Context context)
         {
             string name = $"{context.PackageName}_preferences";

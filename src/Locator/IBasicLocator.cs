@@ -1,7 +1,0 @@
-namespace RENBEVIA.Foundation.Locator.Basic
-{
-    public interface IBasicLocator
-    {
-        T Resolve<T>();
-    }
-}
