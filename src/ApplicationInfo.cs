@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -71,14 +72,20 @@ namespace RENBEVIA.Foundation.General.Droid
                 string minorPart = versionParts[1];
                 string buildPart = versionParts.Length > 2 ? versionParts[2] : "0";
 
-                // Convert.ToInt32 throws on non-numeric parts, so a suffix such as "1.2-beta" ends
-                // in a FormatException.
-                return new System.Version(Convert.ToInt32(majorPart), Convert.ToInt32(minorPart), Convert.ToInt32(buildPart), 0);
+                return new System.Version(ToVersionPart(majorPart), ToVersionPart(minorPart), ToVersionPart(buildPart), 0);
             }
 
-            // A version name without a dot yields the empty Version, which is 0.0, not the parsed
-            // number.
-            return new System.Version();
+            return new System.Version(ToVersionPart(appVersionAsString), 0, 0, 0);
+        }
+
+        /// <summary>
+        /// Reads the leading digits of a version part, so "2-beta" is 2; a part without them is 0.
+        /// </summary>
+        private static int ToVersionPart(string part)
+        {
+            int.TryParse(new string(part.TakeWhile(char.IsDigit).ToArray()), out int number);
+
+            return number;
         }
     }
 }

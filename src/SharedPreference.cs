@@ -26,9 +26,8 @@ namespace RENBEVIA.Foundation.General.Droid
             }
 
             ISharedPreferencesEditor editor = _preferences.Edit();
-            // The key is kept with an empty string rather than removed, so Contains stays true
-            // afterwards.
-            editor.PutString(key, string.Empty);
+            // A null string removes the key, so Contains is false afterwards.
+            editor.PutString(key, null);
             editor.Apply();
         }
 

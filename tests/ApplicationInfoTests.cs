@@ -19,6 +19,9 @@ namespace RENBEVIA.Foundation.General.Droid.Tests
             Application.Context.PackageManager.Install(App.PackageName, "3.1");
             Assert.Equal(new Version(3, 1, 0, 0), _info.GetVersion());
 
+            Application.Context.PackageManager.Install(App.PackageName, "1..2-beta");
+            Assert.Equal(new Version(1, 0, 2, 0), _info.GetVersion());
+
             Application.Context.PackageManager.Install(App.PackageName, null);
             Assert.Equal(string.Empty, _info.GetAppVersion());
             Assert.Equal(new Version(0, 0), _info.GetVersion());
