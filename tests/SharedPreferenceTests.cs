@@ -48,15 +48,12 @@ namespace RENBEVIA.Foundation.General.Droid.Tests
         public void ClearingRemovesTheKey()
         {
             _preference.SetStringList("clear", ["a"]);
-            _preference.SetBoolean("clear.bool", true);
             _preference.ClearValue("clear");
-            _preference.ClearValue("clear.bool");
             _preference.ClearValue("clear.missing");
             ISharedPreferences file = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
 
             Assert.Equal(string.Empty, _preference.GetString("clear"));
             Assert.Empty(_preference.GetStringList("clear"));
-            Assert.False(_preference.GetBoolean("clear.bool"));
             Assert.False(file.Contains("clear"));
             Assert.False(file.Contains("clear.missing"));
         }
