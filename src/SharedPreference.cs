@@ -34,9 +34,8 @@ namespace RENBEVIA.Foundation.General.Droid
         public bool GetBoolean(string key)
         {
             GetSharedPreferences(Application.Context);
-            bool value = _preferences.GetBoolean(key, false);
 
-            return value;
+            return _preferences.GetBoolean(key, false);
         }
 
         public byte[] GetByteArray(string key)
@@ -56,17 +55,15 @@ namespace RENBEVIA.Foundation.General.Droid
         public int GetInteger(string key)
         {
             GetSharedPreferences(Application.Context);
-            int value = _preferences.GetInt(key, 0);
 
-            return value;
+            return _preferences.GetInt(key, 0);
         }
 
         public string? GetString(string key)
         {
             GetSharedPreferences(Application.Context);
-            string value = _preferences.GetString(key, string.Empty);
 
-            return value;
+            return _preferences.GetString(key, string.Empty);
         }
 
         public List<string> GetStringList(string key)
@@ -94,7 +91,7 @@ namespace RENBEVIA.Foundation.General.Droid
             // when saving.
             for (int i = 1; i <= values.Length(); i++)
             {
-                list.Add(values.Get(i.ToString()) !.ToString());
+                list.Add(values.Get(i.ToString())!.ToString());
             }
 
             return list;
